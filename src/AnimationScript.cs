@@ -3,6 +3,15 @@ using UnityEngine;
 [System.Serializable]
 public partial class AnimationScript : MonoBehaviour {
 	
+	public float rotationMax;
+	public float rotationMin;
+	public float rotationSpeed;
+	public bool randomize;
+	public bool rotateRight;
+	private float initRotationMax;
+	private float initRotationMin;
+	private float initRotationSpeed;
+	
 	public AnimationScript () {
 		rotationMax = 5;
 		rotationMin = -5;

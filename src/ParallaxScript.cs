@@ -3,6 +3,11 @@ using UnityEngine;
 [System.Serializable]
 public partial class ParallaxScript : MonoBehaviour {
 	
+	public float speedX;
+	public float speedY;
+	private float offsetX;
+	private float offsetY;
+	
 	public ParallaxScript () {
 		speedX = 1;
 		speedY = 1;
