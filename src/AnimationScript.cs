@@ -37,7 +37,7 @@ public partial class AnimationScript : MonoBehaviour {
 		
 		if (randomize) {
 			// This keeps the starting direction right about half the time.
-			if (!(Random.value <= 0.5f))
+			if (Random.value > 0.5f)
 				rotateRight = false;
 		}
 	}
