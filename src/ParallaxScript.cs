@@ -34,11 +34,9 @@ public partial class ParallaxScript : MonoBehaviour {
 		gameObject.transform.position = position;
 		
 		if (speedY == 0) {
-			position = gameObject.transform.position;
 			position.y = Camera.main.transform.position.y + offsetY;
 			gameObject.transform.position = position;
 		} else {
-			position = gameObject.transform.position;
 			position.y = -Camera.main.transform.position.y * speedY + offsetY;
 			gameObject.transform.position = position;
 		}
